@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityStandardAssets.CrossPlatformInput;
+/// <summary>
+/// Sets a virtual axis button to forward (1) or reverse (-1) and brightens the active direction
+/// image.
+/// </summary>
+public class DirCtrl : MonoBehaviour
+{
+    public AxisTouchButton button;
+    public Image dButton;
+    public Image rButton;
+	// Use this for initialization
+	void Start ()
+	{
+        // The control always starts in forward.
+        OnUp();
+	}
+
+    public void OnUp()
+    {
+        dButton.color = Color.white;
+        rButton.color = new Color(0.5f,0.5f,0.5f,1);
+        button.axisValue = 1;
+    }
+    public void OnDown()
+    {
+        button.axisValue = -1; 
+        rButton.color = Color.white;
+        dButton.color = new Color(0.5f, 0.5f, 0.5f, 1);
+    }
+}

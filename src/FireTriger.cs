@@ -1,0 +1,29 @@
+using UnityEngine;
+using DarkTonic.MasterAudio;
+
+public class FireTriger : MonoBehaviour
+{
+	public ParticleSystem par;
+    public bool playSound=true;
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+    /// <summary>
+    /// Each Player entry replays the particles.
+    /// </summary>
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            par.Play();
+            if (playSound)
+            {
+                MasterAudio.PlaySound("Fireball");
+            }
+            
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+/// <summary>
+/// Counts how many objects named "ParkCube" are inside this trigger and remembers the last one that
+/// entered.
+/// </summary>
+public class ParkTriger : MonoBehaviour
+{
+   
+	public int hitCount;
+	public Transform target;
+	void OnTriggerEnter(Collider other)
+	{
+		if(other.gameObject.name=="ParkCube")
+		{
+			hitCount++;
+			target = other.transform;
+		}
+	}
+	void OnTriggerExit(Collider other)
+	{
+		if(other.gameObject.name=="ParkCube")
+		{
+			hitCount--;
+			// target is cleared on any exit, even if another ParkCube is still inside.
+			target = null;
+		}
+	}
+}
