@@ -15,8 +15,7 @@ public class RotateItem : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-	    transform.Rotate(0,rotateSpeed*Time.deltaTime,0);
-        // Setting the angles again overrides the Rotate above, holding X at 270 and Z at 0.
+        // The angles are set directly, turning Y by rotateSpeed and holding X at 270 and Z at 0.
         transform.localEulerAngles=new Vector3(270,transform.localEulerAngles.y + rotateSpeed * Time.deltaTime,0);
 	}
 }

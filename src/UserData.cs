@@ -1,0 +1,7 @@
+/// <summary>
+/// The player's own data.
+/// </summary>
+public class UserData
+{
+    public int money;
+}
