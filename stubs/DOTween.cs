@@ -13,19 +13,23 @@ namespace DG.Tweening
 
     public enum Ease { Linear, InOutSine }
 
-    public class Tweener(UnityEngine.Object target, float duration, Action<float> apply, TweenCallback onComplete = null, bool ignoreTimeScale = false)
+    public class Tweener
     {
         internal static List<Tweener> all = new();
-        internal readonly UnityEngine.Object target = target;
+        internal readonly UnityEngine.Object target;
+        readonly float duration;
+        readonly Action<float> apply;
+        readonly TweenCallback onComplete;
+        readonly bool ignoreTimeScale;
         float elapsed;
         int loops = 1;
         LoopType loopType;
         Ease ease;
 
-        internal Tweener Start()
+        internal Tweener(UnityEngine.Object target, float duration, Action<float> apply, TweenCallback onComplete = null, bool ignoreTimeScale = false)
         {
+            (this.target, this.duration, this.apply, this.onComplete, this.ignoreTimeScale) = (target, duration, apply, onComplete, ignoreTimeScale);
             all.Add(this);
-            return this;
         }
         /// <summary>-1 loops for ever; Yoyo goes back and forth.</summary>
         public Tweener SetLoops(int loops, LoopType loopType)
@@ -71,18 +75,18 @@ namespace DG.Tweening
         public static Tweener DOShakePosition(this Transform target, float duration, float strength, int vibrato, float randomness, bool snapping)
         {
             Vector3 start = target.position;
-            return new Tweener(target, duration, t => target.position = start + new Vector3(Shake(), Shake(), Shake()) * strength * (1 - t)).Start();
+            return new Tweener(target, duration, t => target.position = start + new Vector3(Shake(), Shake(), Shake()) * strength * (1 - t));
         }
         public static void DOKill(this Transform target) => Tweener.all.RemoveAll(t => ReferenceEquals(t.target, target));
         public static Tweener DOColor(this Material target, Color endValue, float duration)
         {
             Color s = target.color;
-            return new Tweener(target, duration, t => target.color = new Color(Mix(s.r, endValue.r, t), Mix(s.g, endValue.g, t), Mix(s.b, endValue.b, t), Mix(s.a, endValue.a, t))).Start();
+            return new Tweener(target, duration, t => target.color = new Color(Mix(s.r, endValue.r, t), Mix(s.g, endValue.g, t), Mix(s.b, endValue.b, t), Mix(s.a, endValue.a, t)));
         }
         public static Tweener DOFade(this Graphic target, float endValue, float duration)
         {
             float start = target.color.a;
-            return new Tweener(target, duration, t => target.color.a = Mix(start, endValue, t)).Start();
+            return new Tweener(target, duration, t => target.color.a = Mix(start, endValue, t));
         }
 
         static float Shake() => UnityEngine.Random.Range(-1f, 1f);
@@ -91,6 +95,6 @@ namespace DG.Tweening
 
     public static class DOVirtual
     {
-        public static Tweener DelayedCall(float delay, TweenCallback callback, bool ignoreTimeScale = true) => new Tweener(null, delay, t => { }, callback, ignoreTimeScale).Start();
+        public static Tweener DelayedCall(float delay, TweenCallback callback, bool ignoreTimeScale = true) => new Tweener(null, delay, t => { }, callback, ignoreTimeScale);
     }
 }
