@@ -21,8 +21,11 @@ public class ParkTriger : MonoBehaviour
 		if(other.gameObject.name=="ParkCube")
 		{
 			hitCount--;
-			// target is cleared on any exit, even if another ParkCube is still inside.
-			target = null;
+			// target is cleared only when no ParkCube is left inside.
+			if(hitCount==0)
+			{
+				target = null;
+			}
 		}
 	}
 }

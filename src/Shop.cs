@@ -16,8 +16,11 @@ public class Shop : MonoBehaviour
         {
             Loading.LoadScene(ChangeScene.lastSceneName, "Loading");
         }
-        // Every other source scene, and the garage too, is left with a 2-second change.
-        ChangeScene.StartChange(ChangeScene.lastSceneName, 2.0f);
+        // Every other source scene is left with a 2-second change.
+        else
+        {
+            ChangeScene.StartChange(ChangeScene.lastSceneName, 2.0f);
+        }
        
     }
     void OnBuy1()

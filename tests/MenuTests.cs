@@ -64,6 +64,9 @@ public class MenuTests : SceneTest
         Engine.Step();
         Assert.Equal([dots.noChoosePoint, dots.noChoosePoint, dots.choosePoint], dots.points.ConvertAll(p => p.sprite));
         Assert.Equal(new Vector2(20, 20), dots.points[2].rectTransform.sizeDelta);
+        dots.Creat();
+        Engine.Step();
+        Assert.Equal(3, dots.points.Count);
     }
 
     [Fact]
@@ -132,6 +135,10 @@ public class MenuTests : SceneTest
         Assert.Equal("Loading", Scene);
         Engine.Step();
         Assert.Equal("Garage", Scene);
+        // Loaded once: a second load would clear the garage.
+        Shop garage = Add<Shop>();
+        Engine.Run(2.1f);
+        Assert.True(garage);
     }
 
     [Fact]

@@ -28,7 +28,11 @@ public class ParkTests : SceneTest
     {
         Listener listener = Listener.Of("ParkComplete");
         Listener receiver = area.gameObject.AddComponent<Listener>();
+        // A second cube leaving keeps the one still inside as the target.
+        Collider second = Add<Collider>("ParkCube");
+        Enter(area.center, second);
         Enter(area.center, cube);
+        Exit(area.center, second);
         Engine.Run(1);
         Assert.Equal("ParkInfo(Clone)", area.bar.gameObject.name);
         Assert.InRange(area.bar.bar.fillAmount, 0.45f, 0.5f);
