@@ -49,10 +49,10 @@ public class BreakBridge : MonoBehaviour
             bodys[i].GetComponent<Rigidbody>().drag = 0.6f;
             bodys[i].GetComponent<Rigidbody>().AddTorque(new Vector3(UnityEngine.Random.Range(30, 50), UnityEngine.Random.Range(30, 50), UnityEngine.Random.Range(30, 50)), ForceMode.Impulse);
         }
-        Invoke("SetAcitve", 3);
+        Invoke("Deactivate", 3);
 
     }
-    void SetAcitve()
+    void Deactivate()
     {
         gameObject.SetActive(false);
     }

@@ -23,8 +23,8 @@ public class CreatFlyCtrl : MonoBehaviour
 
     void CreatNew()
     {
-        GameObject temp = Instantiate(list[Random.Range(0, list.Length)], creatPoints[Random.Range(0, creatPoints.Length)].position, Quaternion.Euler(0, 0, 0)) as GameObject;
-        planes.Add(temp.GetComponent<PlaneItem>());
+        GameObject plane = Instantiate(list[Random.Range(0, list.Length)], creatPoints[Random.Range(0, creatPoints.Length)].position, Quaternion.Euler(0, 0, 0)) as GameObject;
+        planes.Add(plane.GetComponent<PlaneItem>());
         // Spawning stops once 7 planes exist, at 0.5 to 3 s between spawns.
         if (planes.Count < 7)
         {
@@ -50,10 +50,10 @@ public class CreatFlyCtrl : MonoBehaviour
     }
     private void CreatExpo()
     {
-        GameObject temp = new GameObject();
-        temp.name = "Bomb";
-        temp.AddComponent<Bomb>().target = expoPoint[Random.Range(0, expoPoint.Length)];
-        temp.GetComponent<Bomb>().expoEffect = expoEffect;
+        GameObject bomb = new GameObject();
+        bomb.name = "Bomb";
+        bomb.AddComponent<Bomb>().target = expoPoint[Random.Range(0, expoPoint.Length)];
+        bomb.GetComponent<Bomb>().expoEffect = expoEffect;
         // Random.Range with ints excludes the upper bound, so this is always 5 s.
         Invoke("CreatExpo", Random.Range(5, 6));
     }

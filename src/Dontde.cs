@@ -10,7 +10,7 @@ public class Dontde : MonoBehaviour
         DontDestroyOnLoad(gameObject);
     }
     [ContextMenu("fgfgd")]
-    void sas()
+    void DestroyTrees()
     {
         // Editor tool: repeatedly destroys objects named "Tree" until none remain.
         while (GameObject.Find("Tree") != null)

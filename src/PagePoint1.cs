@@ -40,14 +40,14 @@ public class PagePoint1 : MonoBehaviour
         for (int i = 0; i < selector.maxPage; i++)
         {
 
-            GameObject temp = new GameObject();
-            Image t = temp.AddComponent<Image>();
+            GameObject point = new GameObject();
+            Image image = point.AddComponent<Image>();
             // The size starts at zero; FreashPoint later gives each dot its sprite's native size.
-            t.rectTransform.sizeDelta = Vector2.zero;
-            temp.name = "point" + i;
-            temp.transform.SetParent(transform);
-            temp.transform.localScale = Vector3.one;
-            points.Add(temp.GetComponent<Image>());
+            image.rectTransform.sizeDelta = Vector2.zero;
+            point.name = "point" + i;
+            point.transform.SetParent(transform);
+            point.transform.localScale = Vector3.one;
+            points.Add(point.GetComponent<Image>());
 
         }
         FreashPosition();

@@ -35,9 +35,9 @@ public class ParkArea : MonoBehaviour
 		{
 			// The target's parent is expected to carry the Rigidbody; only horizontal speed
 			// counts, so vertical bounce does not reset the timer.
-			Vector3 temp = center.target.parent.GetComponent<Rigidbody>().velocity;
-			temp.y=0;
-			targetSpeed = temp.magnitude;
+			Vector3 velocity = center.target.parent.GetComponent<Rigidbody>().velocity;
+			velocity.y=0;
+			targetSpeed = velocity.magnitude;
 			// Sides must hold at least four triggers.
 			if(Sides[0].hitCount==0&&Sides[1].hitCount==0&&Sides[2].hitCount==0&&Sides[3].hitCount==0&&center.hitCount>0&&targetSpeed<0.1f)
 			{

@@ -18,21 +18,21 @@ public class PartyBus : MonoBehaviour
     
     public void FreashPartyBusSurface()
     {
-        GDECarData temp;
+        GDECarData carData;
         string key = CarName;
-        // If no entry exists for the key, temp stays null and nothing is changed.
-        Main.Sington().GetGameDate().TryGetCustom(key, out temp);
+        // If no entry exists for the key, carData stays null and nothing is changed.
+        Main.Sington().GetGameDate().TryGetCustom(key, out carData);
         
-        if (temp != null)
+        if (carData != null)
         {
-            Texture tt = Resources.Load("CarTex/" + temp.nowwheel.resouce) as Texture;
+            Texture texture = Resources.Load("CarTex/" + carData.nowwheel.resouce) as Texture;
             // wheel is a shared material asset, so every renderer using it changes too.
-            wheel.SetTexture("_MainTex", tt);
+            wheel.SetTexture("_MainTex", texture);
          // index counts the unlocked boards.
          int index=0;
-          for(int i=0;i<temp.borad_list.Count;i++)
+          for(int i=0;i<carData.borad_list.Count;i++)
           {
-              if (temp.borad_list[i].isunlcok)
+              if (carData.borad_list[i].isunlcok)
               {
                   index++;
               }

@@ -11,8 +11,8 @@ public class Replace : MonoBehaviour {
 	// Use this for initialization
 	void Awake () {
         Debug.Log("xdcfds");
-        GameObject temp = Instantiate(replaceObj, transform.position,transform.rotation)as GameObject;
-        temp.transform.parent = transform.parent;
+        GameObject copy = Instantiate(replaceObj, transform.position,transform.rotation)as GameObject;
+        copy.transform.parent = transform.parent;
         Destroy(gameObject);
 	
 	}

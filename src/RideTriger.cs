@@ -35,23 +35,23 @@ public class RideTriger : MonoBehaviour
     void DoUnRide()
     {
         
-        Hashtable temp = new Hashtable();
-        temp.Add("RideCar", this);
+        Hashtable data = new Hashtable();
+        data.Add("RideCar", this);
         // Getting out tolerates a car without a VehicleController; getting in requires one.
         if (car.GetComponent<VehicleController>())
         {
             car.GetComponent<VehicleController>().isCanUse = false;
         }
         // Observers receive this trigger under the key "RideCar".
-        NotificationCenter.DefaultCenter.PostNotification(this, "UnRideCar", temp);
+        NotificationCenter.DefaultCenter.PostNotification(this, "UnRideCar", data);
 
     }
     void DoRide()
     {
         car.GetComponent<VehicleController>().isCanUse = true;
-        Hashtable temp = new Hashtable();
-        temp.Add("RideCar", this);
-        NotificationCenter.DefaultCenter.PostNotification(this, "RideCar", temp);
+        Hashtable data = new Hashtable();
+        data.Add("RideCar", this);
+        NotificationCenter.DefaultCenter.PostNotification(this, "RideCar", data);
 
     }
     void OnTriggerEnter(Collider other)

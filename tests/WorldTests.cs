@@ -69,7 +69,7 @@ public class WorldTests : SceneTest
         new GameObject("Tree");
         new GameObject("Tree");
         Engine.Step();
-        keep.gameObject.SendMessage("sas");
+        keep.gameObject.SendMessage("DestroyTrees");
         Assert.Null(GameObject.Find("Tree"));
         Assert.True(rock);
         SceneManager.LoadScene("Level2");
