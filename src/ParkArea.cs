@@ -53,8 +53,6 @@ public class ParkArea : MonoBehaviour
 				{
 					time=completeTime;
 					succeed =true;
-					Hashtable temp1 = new Hashtable();
-					temp1.Add("fuck", gameObject);
 					if(bar)
 					{
 						Destroy(bar.gameObject);

@@ -19,9 +19,8 @@ public class PartyBus : MonoBehaviour
     public void FreashPartyBusSurface()
     {
         GDECarData carData;
-        string key = CarName;
-        // If no entry exists for the key, carData stays null and nothing is changed.
-        Main.Sington().GetGameDate().TryGetCustom(key, out carData);
+        // If no entry exists for CarName, carData stays null and nothing is changed.
+        Main.Sington().GetGameDate().TryGetCustom(CarName, out carData);
         
         if (carData != null)
         {
