@@ -23,7 +23,7 @@ public class CreatFlyCtrl : MonoBehaviour
 
     void CreatNew()
     {
-        GameObject plane = Instantiate(list[Random.Range(0, list.Length)], creatPoints[Random.Range(0, creatPoints.Length)].position, Quaternion.Euler(0, 0, 0)) as GameObject;
+        GameObject plane = Instantiate(list[Random.Range(0, list.Length)], creatPoints[Random.Range(0, creatPoints.Length)].position, Quaternion.identity) as GameObject;
         planes.Add(plane.GetComponent<PlaneItem>());
         // Spawning stops once 7 planes exist, at 0.5 to 3 s between spawns.
         if (planes.Count < 7)

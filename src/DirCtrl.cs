@@ -20,13 +20,13 @@ public class DirCtrl : MonoBehaviour
     public void OnUp()
     {
         dButton.color = Color.white;
-        rButton.color = new Color(0.5f,0.5f,0.5f,1);
+        rButton.color = Color.gray;
         button.axisValue = 1;
     }
     public void OnDown()
     {
         button.axisValue = -1; 
         rButton.color = Color.white;
-        dButton.color = new Color(0.5f, 0.5f, 0.5f, 1);
+        dButton.color = Color.gray;
     }
 }

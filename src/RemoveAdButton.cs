@@ -15,7 +15,7 @@ public class RemoveAdButton : MonoBehaviour,IPointerUpHandler
     {
         if (!ZallalinSDK.Instance().isAdmobInterstitialOpen)
         {
-            GetComponent<Image>().color = new Color(0.5f, 0.5f, 0.5f, 1);
+            GetComponent<Image>().color = Color.gray;
         }
 
     }

@@ -34,13 +34,12 @@ public class MenuTests : SceneTest
         DirCtrl dir = Add<DirCtrl>();
         dir.button = Add<AxisTouchButton>();
         (dir.dButton, dir.rButton) = (Add<Image>(), Add<Image>());
-        Color grey = new(0.5f, 0.5f, 0.5f, 1);
         Engine.Step();
-        Assert.Equal((Color.white, grey), (dir.dButton.color, dir.rButton.color));
+        Assert.Equal((Color.white, Color.gray), (dir.dButton.color, dir.rButton.color));
         dir.OnDown();
         dir.button.OnPointerDown(null);
         Assert.Equal(-1, CrossPlatformInputManager.GetAxis("Horizontal"));
-        Assert.Equal((grey, Color.white), (dir.dButton.color, dir.rButton.color));
+        Assert.Equal((Color.gray, Color.white), (dir.dButton.color, dir.rButton.color));
         dir.OnUp();
         Assert.Equal(1, dir.button.axisValue);
     }

@@ -33,6 +33,7 @@ namespace UnityEngine
     {
         public Vector3 eulerAngles;
         public static Quaternion Euler(float x, float y, float z) => new() { eulerAngles = new Vector3(x, y, z) };
+        public static Quaternion identity => Euler(0, 0, 0);
     }
 
     public struct Color(float r, float g, float b, float a)
@@ -40,6 +41,7 @@ namespace UnityEngine
         public float r = r, g = g, b = b, a = a;
         public static Color white => new(1, 1, 1, 1);
         public static Color red => new(1, 0, 0, 1);
+        public static Color gray => new(0.5f, 0.5f, 0.5f, 1);
         public static Color operator *(Color c, float f) => new(c.r * f, c.g * f, c.b * f, c.a * f);
     }
 
