@@ -47,7 +47,7 @@ public class PagePoint1 : MonoBehaviour
             point.name = "point" + i;
             point.transform.SetParent(transform);
             point.transform.localScale = Vector3.one;
-            points.Add(point.GetComponent<Image>());
+            points.Add(image);
 
         }
         FreashPosition();
